@@ -23,7 +23,7 @@ namespace Coletor.Tests
             }
         }
 
-        static uint Vibrator()
+        internal static uint Vibrator()
         {
             return Read(p => CDeviceApi.DeviceApiGet(DEVICEAPI.VIBRATOR_ON, IntPtr.Zero, 0, 0, p));
         }

@@ -54,7 +54,7 @@ namespace telrebex.coletor.cehoneywell {
                 oFile.Close();
                 int ip = data.IndexOf("<server>");
                 int ip2 = data.IndexOf("</server>");
-                data.Substring(ip, ip2 - 1);
+                data = data.Substring(ip + 8, ip2 - ip - 8);
                 urlServer = data;
             } catch {
                 urlServer = "http://www.volumes.example";
@@ -156,7 +156,7 @@ namespace telrebex.coletor.cehoneywell {
 		}
 
 		private string getURL(string ac) {
-            string url = "http://www.volumes.example/ctrl/cadastros/Volume.aspx?app=1&plogin="+enc(cdUsuario)+"&ac=" + ac;
+            string url = urlServer + "/ctrl/cadastros/Volume.aspx?app=1&plogin="+enc(cdUsuario)+"&ac=" + ac;
             try
             {
                 System.Uri uri = new System.Uri(url);
