@@ -1,0 +1,176 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DeviceApi;
+using telrebex.coletor.cehoneywell;
+using Xunit;
+
+namespace Coletor.Tests
+{
+    public class DescargaLojaPRILALIOTests : ScreenTest
+    {
+        const string Rol = "000100012345";
+        const string ND = "0001-0054321-20261210";
+        const string CTe = "35261098765432000110570010000056781000056782";
+
+        public DescargaLojaPRILALIOTests() : base(true)
+        {
+        }
+
+        static string Beside(string file)
+        {
+            return Path.Combine(ProgramDir, file);
+        }
+
+        static DescargaLojaPRILALIO Open(int modo, List<string> dialogs = null)
+        {
+            DescargaLojaPRILALIO screen = null;
+            List<string> opened = Dialogs(() =>
+            {
+                screen = new DescargaLojaPRILALIO();
+                screen.setModo(modo);
+            });
+            if (dialogs != null)
+                dialogs.AddRange(opened);
+            return screen;
+        }
+
+        static void Download()
+        {
+            Scan(Open(1), "txtCodBar", Rol);
+        }
+
+        // Offline: matricula, the ROL, then codes.
+        static DescargaLojaPRILALIO Offline(params string[] codes)
+        {
+            DescargaLojaPRILALIO screen = Open(0);
+            foreach (string code in new[] { "123456", Rol }.Concat(codes))
+                Scan(screen, "txtCodBar", code);
+            return screen;
+        }
+
+        static string[] Leituras(string element)
+        {
+            return XDocument.Load(Beside("Leituras.xml")).Descendants(element).Select(e => e.Value).ToArray();
+        }
+
+        [Fact]
+        public void OnlineROLDownloadsItsLoadList()
+        {
+            DescargaLojaPRILALIO screen = Open(1);
+            Assert.Equal("Leia o ROL", Text(screen, "lblMsg"));
+            Assert.Empty(Scan(screen, "txtCodBar", Rol));
+            Assert.Equal("Arquivo descarregado com sucesso", Text(screen, "lblMsg"));
+            Assert.NotNull(server.Line("POST http://www.cargas.example/homologacao/DescargaLojaPRILALIO.asmx"));
+            DataSet list = new DataSet();
+            list.ReadXml(Beside("DescarregaLojaPRILALIO.xml"));
+            Assert.Equal(new[] { "PK000000000001", "PK000000000002", "PK000000000003" },
+                list.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["CD_PACK"]));
+
+            Scan(screen, "txtCodBar", "0001000123");
+            Assert.Equal("Leitura de ROL inválida", Text(screen, "lblMsg"));
+            Assert.Equal(1, server.Count("DescargaLojaPRILALIO.asmx"));
+        }
+
+        [Fact]
+        public void OnlinePendingReadingsAreSentFirst()
+        {
+            Download();
+            Offline(ND, "PK000000000001");
+            List<string> dialogs = new List<string>();
+            DescargaLojaPRILALIO screen = Open(1, dialogs);
+            dialogs.AddRange(Scan(screen, "txtCodBar", Rol));
+            Assert.Equal(new[] { "Existem Leituras não descarregadas!", "Existe arquivo não descarregados,será enviado agora!!",
+                "Leituras descarregadas com sucesso!" }, dialogs);
+            Assert.NotNull(server.Line("POST http://www.cargas.example/homologacao/InfoEntregaLoja.aspx?ListaID=00010054321-0000000101"));
+            Assert.False(File.Exists(Beside("Leituras.xml")));
+        }
+
+        [Fact]
+        public void OfflineReadingsAreCheckedAndRecordedOnce()
+        {
+            Download();
+            DescargaLojaPRILALIO screen = Open(0);
+            Scan(screen, "txtCodBar", "123456");
+            Assert.Equal("Leia o ROL", Text(screen, "lblMsg"));
+            Scan(screen, "txtCodBar", Rol);
+            Assert.Equal("Leia ND/CTE!", Text(screen, "lblMsg"));
+            Scan(screen, "txtCodBar", ND);
+            Assert.Equal("ROL:1-12345 ND:0001-0054321 Loja.:Loja Centro Qt.Vol: 3 Qt.Conf.: 0\nLeia o Pack!", Text(screen, "lblMsg"));
+
+            foreach (string pack in new[] { "PK000000000001", "pk000000000001", "PK000000000002" })
+                Assert.Empty(Scan(screen, "txtCodBar", pack));
+            Assert.Equal("ROL:1-12345 ND:0001-0054321 Loja.:Loja Centro Qt.Vol: 3 Qt.Conf.: 2\nLeia o Pack!", Text(screen, "lblMsg"));
+            Assert.Equal(new[] { "101", "102" }, Leituras("IDPACK"));
+            Assert.Equal(new[] { "0054321", "0054321" }, Leituras("ND"));
+
+            new CDeviceApi().aVibratorOn(7);
+            Scan(screen, "txtCodBar", "PK999999999999");
+            Assert.EndsWith("\nPack não encontrado!\nLeia o Pack!", Text(screen, "lblMsg"));
+            Assert.Equal(0u, DeviceTests.Vibrator());
+            Assert.Equal(2, Leituras("IDPACK").Length);
+        }
+
+        [Fact]
+        public void OfflineCTeInPlaceOfTheNDFindsItsND()
+        {
+            Download();
+            DescargaLojaPRILALIO screen = Offline(CTe);
+            Assert.Equal("ROL:1-12345 ND:0001-0054322 Loja.:Loja Norte Qt.Pcs: 24 Qt.Conf.: 0\nLeia o Pack!", Text(screen, "lblMsg"));
+            Scan(screen, "txtCodBar", "PK000000000003");
+            Assert.Equal("ROL:1-12345 ND:0001-0054322 Loja.:Loja Norte Qt.Pcs: 24 Qt.Conf.: 1\nLeia o Pack!", Text(screen, "lblMsg"));
+            Assert.Equal(new[] { "103" }, Leituras("IDPACK"));
+        }
+
+        [Fact]
+        public void OfflineReadingsNeedTheListAndTheMatriculaFirst()
+        {
+            DescargaLojaPRILALIO screen = Open(0);
+            Assert.Equal("Leia a matricula", Text(screen, "lblMsg"));
+            Scan(screen, "txtCodBar", "123456");
+            Assert.Equal("Arquivo XML não encontrado", Text(screen, "lblMsg"));
+
+            Download();
+            Scan(screen, "txtCodBar", Rol);
+            Assert.Equal("Leia a matricula", Text(screen, "lblMsg"));
+            Scan(screen, "txtCodBar", "123456");
+            Scan(screen, "txtCodBar", "000200000777");
+            Assert.Equal("Rol não localizado!2-777", Text(screen, "lblMsg"));
+        }
+
+        [Fact]
+        public void GoingOnlinePostsThePendingReadingsAndCloses()
+        {
+            Download();
+            DescargaLojaPRILALIO screen = Offline(ND, "PK000000000001", "PK000000000002");
+            screen.Show();
+            List<string> dialogs = Click(screen, "chkOnline");
+            Assert.Equal(new[] { "Leituras descarregadas com sucesso!" }, dialogs);
+            Assert.NotNull(server.Line("InfoEntregaLoja.aspx?ListaID=00010054321-0000000101", "%7C00010054321-0000000102", "-> OK"));
+            Assert.False(File.Exists(Beside("Leituras.xml")));
+            Assert.Single(Directory.GetFiles(ProgramDir, "Leituras*.xml"));
+            Assert.True(screen.IsDisposed);
+        }
+
+        [Fact]
+        public void GoingOnlineWithoutConnectionStaysOffline()
+        {
+            DescargaLojaPRILALIO screen = Open(0);
+            server.Dispose();
+            Assert.Equal(new[] { "Sem internet,Não é possivel entrar em modo ON-LINE" }, Click(screen, "chkOnline"));
+            Assert.False(Get<CheckBox>(screen, "chkOnline").Checked);
+        }
+
+        [Fact]
+        public void OpeningWithPendingReadingsSaysSo()
+        {
+            File.WriteAllText(Beside("Leituras.xml"), "<LEITURAS />");
+            List<string> dialogs = new List<string>();
+            Open(0, dialogs);
+            Assert.Equal(new[] { "Existem Leituras não descarregadas!" }, dialogs);
+        }
+    }
+}
