@@ -95,13 +95,8 @@ namespace Coletor.Tests
         {
             foreach (string file in Directory.GetFiles(ProgramDir, "*.xml"))
                 File.Delete(file);
-            Settings(server.Url);
+            File.WriteAllText("ipconfig.xml", "<config>\n  <server>" + server.Url + "</server>\n</config>\n");
             WebRequest.DefaultWebProxy = proxy ? new WebProxy(server.Url) : null;
-        }
-
-        protected static void Settings(string url)
-        {
-            File.WriteAllText("ipconfig.xml", "<config>\n  <server>" + url + "</server>\n</config>\n");
         }
 
         public void Dispose()
