@@ -103,7 +103,7 @@ namespace Coletor.Tests
         {
             Scan(screen, "txtSerial", "987654321");
             Scan(screen, "txtPeso", "1250");
-            Assert.NotNull(server.Line("ac=salvarExt&rev=1&larg=35&comp=45&alt=25&vol=1&kg=12,50", "&sn=987654321"));
+            Assert.NotNull(server.Line("ac=salvarExt&rev=1&larg=25&comp=35&alt=45&vol=1&kg=12,50", "&sn=987654321"));
             Assert.Equal("Salvo serial 987654321 CT-e : 1 vol. 12,50 kg", Text(screen, "lblMsg"));
             Assert.Equal("", Text(screen, "txtSerial"));
             Assert.Equal("", Text(screen, "txtPeso"));
@@ -126,10 +126,20 @@ namespace Coletor.Tests
         {
             server.Dispose();
             new CDeviceApi().aVibratorOn(7);
-            var dialogs = Scan(new VolCTe(), "txtSerial", "123456789");
+            VolCTe offline = new VolCTe();
+            var dialogs = Scan(offline, "txtSerial", "123456789");
             Assert.Single(dialogs);
             Assert.NotEqual("", dialogs[0]);
             Assert.Equal(0u, DeviceTests.Vibrator());
+
+            // The CT-e and ND lookups and the save show the error once, and the boxes stay for another try.
+            Assert.Single(Scan(offline, "txtSerial", CTe));
+            Get<System.Windows.Forms.TextBox>(offline, "txtGrupo").Text = "1";
+            Assert.Single(Scan(offline, "txtND", ND));
+            Get<System.Windows.Forms.TextBox>(offline, "txtSerial").Text = "987654321";
+            Assert.Single(Click(offline, "btnSalvar"));
+            Assert.Equal("987654321", Text(offline, "txtSerial"));
+            Assert.Equal(ND, Text(offline, "txtND"));
         }
 
         [Fact]

@@ -90,7 +90,7 @@ namespace telrebex.coletor.cehoneywell {
 				}
 			}else if(control==txtND){
 				string retorno=getURL("infoND&nd="+enc(txtND.Text)+"&grp="+enc(txtGrupo.Text));
-				if(retorno!=null && !retorno.Equals("")){
+				if(retorno!=null && retorno.IndexOf('|')!=-1){
 					string[] retorno2=retorno.Split('|');
 					this.txtColeta.Text="";
 					this.lblMsg.Text="";
@@ -105,7 +105,7 @@ namespace telrebex.coletor.cehoneywell {
 			}else if(control==txtCTe){
 				if(txtCTe.Text.Length==44){
 					string retorno=getURL("infoCTe&ca="+enc(txtCTe.Text));
-					if(retorno!=null && !retorno.Equals("")){
+					if(retorno!=null && retorno.IndexOf('|')!=-1){
 						string[] retorno2=retorno.Split('|');
 						this.lblMsg.Text="";
 						if(retorno2[0].Equals("OK")){
@@ -175,7 +175,7 @@ namespace telrebex.coletor.cehoneywell {
             } catch (Exception e)  {
 				Vibrate();
 				MessageBox.Show(e.Message);
-				return e.Message;
+				return null;
             }
 		}
 		
@@ -263,7 +263,7 @@ namespace telrebex.coletor.cehoneywell {
 						c.Text="";
 						string retorno=getURL("infoCTe&cte="+enc(t));
 						lblMsg.Text="";
-						if(retorno!=null && !retorno.Equals("")){
+						if(retorno!=null && retorno.IndexOf('|')!=-1){
 							string[] retorno2=retorno.Split('|');
 							if(retorno2[0].Equals("OK")){
 								infAdic=Microsoft.VisualBasic.Interaction.InputBox(retorno2[1], "Informações Adicionais", null, 100, 0);
@@ -349,9 +349,9 @@ namespace telrebex.coletor.cehoneywell {
 					peso=0;
 				}
 				string cmd="salvarExt&rev=1"+
-					"&larg="+Convert.ToString(comp)+
-					"&comp="+Convert.ToString(alt)+
-					"&alt="+Convert.ToString(larg)+
+					"&larg="+Convert.ToString(larg)+
+					"&comp="+Convert.ToString(comp)+
+					"&alt="+Convert.ToString(alt)+
 					"&vol="+Convert.ToString(vol)+
 					"&kg="+Convert.ToString(peso)+
 					"&nfe="+enc(txtChaveAcesso.Text)+
@@ -370,7 +370,7 @@ namespace telrebex.coletor.cehoneywell {
 					if(retorno2.Length>1)
 						lblMsg.Text=retorno2[1];
 				}
-				limpaCampos();
+				if(retorno!=null) limpaCampos();
 			} catch(Exception e){
 				lblMsg.Text=e.Message;
 			}
