@@ -219,6 +219,7 @@ namespace telrebex.coletor.cehoneywell
                         Rl = Convert.ToInt32(txtCodBar.Text.Substring(4, 8));
                         cod_grprol = Gr.ToString();
                         Rol = Rl.ToString();
+                        numero_Cte = "";
                         numero_nd = "";
                         Cod_Grupoempresa = "";
                         CdPack = "";
@@ -230,6 +231,7 @@ namespace telrebex.coletor.cehoneywell
                     if (txtCodBar.Text.Length == 21 || txtCodBar.Text.Length == 22 || txtCodBar.Text.Length == 23)
                     {
                         numero_nd = "";
+                        numero_Cte = "";
                         Cod_Grupoempresa = "";
                         CdPack = "";
                         Cod_Grupoempresa = txtCodBar.Text.Substring(0, 4);
@@ -828,7 +830,7 @@ namespace telrebex.coletor.cehoneywell
             }
             catch (Exception ex)
             {
-
+                throw;
             }
 
 
@@ -873,9 +875,11 @@ namespace telrebex.coletor.cehoneywell
                         setModo(1);
                         this.Close();
                     }
+                    else setModo(1);
 
 
                 }
+                else setModo(0);
             }
             catch (Exception ex)
             {
@@ -891,9 +895,10 @@ namespace telrebex.coletor.cehoneywell
             String ok = "";
             int tamanhoArray = 0;
             int count = 0;
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = new XmlTextReader(GetCurrentDirectory() + "\\Leituras.xml");
+                reader = new XmlTextReader(GetCurrentDirectory() + "\\Leituras.xml");
                 string path = null;
                 bool isOpen = false;
                 string name = null;
@@ -964,8 +969,10 @@ namespace telrebex.coletor.cehoneywell
                                 ok = HttpPost("http://www.cargas.example/homologacao/InfoEntregaLoja.aspx?ListaID=" + idlist, idlist);
 
                                 if (ok == "OK")
+                                {
                                     count = 0;
-                                idlist = "";
+                                    idlist = "";
+                                }
                             }
                             encontranm = false; encontragr = false; encontraqt = false; encontrahora = false;
                             if (count == 0) { idlist = gr + nm + "-" + idpacote.PadLeft(10, '0') + hora; }
@@ -988,6 +995,7 @@ namespace telrebex.coletor.cehoneywell
             }
             catch (Exception ex)
             {
+                if (reader != null) reader.Close();
                 MessageBox.Show("Não foi possivel enviar o arquivo Offline" + ex.Message);
                 return false;
 

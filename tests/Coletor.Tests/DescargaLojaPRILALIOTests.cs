@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DeviceApi;
@@ -112,6 +116,11 @@ namespace Coletor.Tests
             Assert.EndsWith("\nPack não encontrado!\nLeia o Pack!", Text(screen, "lblMsg"));
             Assert.Equal(0u, DeviceTests.Vibrator());
             Assert.Equal(2, Leituras("IDPACK").Length);
+
+            // A pending file cut short can't take the reading: that shows, not "Leia o Pack!".
+            File.WriteAllText(Beside("Leituras.xml"), "<LEITURAS>\n  <LEITURA>\n    <ND>00");
+            Scan(screen, "txtCodBar", "PK000000000002");
+            Assert.StartsWith("Não foi possível", Text(screen, "lblMsg"));
         }
 
         [Fact]
@@ -123,6 +132,13 @@ namespace Coletor.Tests
             Scan(screen, "txtCodBar", "PK000000000003");
             Assert.Equal("ROL:1-12345 ND:0001-0054322 Loja.:Loja Norte Qt.Pcs: 24 Qt.Conf.: 1\nLeia o Pack!", Text(screen, "lblMsg"));
             Assert.Equal(new[] { "103" }, Leituras("IDPACK"));
+
+            // A new ROL or ND after the CT-e is read as itself.
+            Scan(screen, "txtCodBar", Rol);
+            Assert.Equal("Leia ND/CTE!", Text(screen, "lblMsg"));
+            Scan(screen, "txtCodBar", "35261012345678000190570010000012341000012345");
+            Scan(screen, "txtCodBar", "0001-0054322-20261210");
+            Assert.StartsWith("ROL:1-12345 ND:0001-0054322 Loja.:Loja Norte", Text(screen, "lblMsg"));
         }
 
         [Fact]
@@ -153,6 +169,61 @@ namespace Coletor.Tests
             Assert.False(File.Exists(Beside("Leituras.xml")));
             Assert.Single(Directory.GetFiles(ProgramDir, "Leituras*.xml"));
             Assert.True(screen.IsDisposed);
+        }
+
+        [Fact]
+        public void GoingOnlineResendsABatchThatWasRefused()
+        {
+            string leituras = "";
+            for (int id = 1; id <= 12; id++)
+                leituras += "<LEITURA><ND>0054321</ND><GRUPO>0001</GRUPO><IDPACK>" + id + "</IDPACK><HORA>11/12/2026</HORA><QTDE>0003</QTDE></LEITURA>";
+            File.WriteAllText(Beside("Leituras.xml"), "<LEITURAS>" + leituras + "</LEITURAS>");
+            DescargaLojaPRILALIO screen = Open(0);
+            screen.Show();
+
+            // InfoEntregaLoja.aspx that refuses the first list it is sent.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            List<string> posts = new List<string>();
+            Thread thread = new Thread(() =>
+            {
+                while (true)
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        StreamReader request = new StreamReader(client.GetStream(), Encoding.ASCII);
+                        posts.Add(request.ReadLine());
+                        int length = 0;
+                        for (string header = request.ReadLine(); header != ""; header = request.ReadLine())
+                            if (header.StartsWith("Content-Length:"))
+                                length = int.Parse(header.Substring(15));
+                        request.ReadBlock(new char[length], 0, length);
+                        string answer = posts.Count == 1 ? "ERRO" : "OK";
+                        byte[] response = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n" + answer);
+                        client.GetStream().Write(response, 0, response.Length);
+                    }
+            }) { IsBackground = true };
+            thread.Start();
+            try
+            {
+                Assert.Equal(new[] { "Leituras descarregadas com sucesso!" }, Click(screen, "chkOnline"));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+            Assert.Equal(2, posts.Count);
+            Assert.Contains("ListaID=00010054321-0000000001", posts[1]);
+            Assert.Contains("%7C00010054321-0000000012", posts[1]);
+        }
+
+        [Fact]
+        public void GoingOnlineWithNothingPendingReadsTheROLOnline()
+        {
+            DescargaLojaPRILALIO screen = Open(0);
+            Assert.Empty(Click(screen, "chkOnline"));
+            Scan(screen, "txtCodBar", Rol);
+            Assert.Equal("Arquivo descarregado com sucesso", Text(screen, "lblMsg"));
         }
 
         [Fact]
