@@ -188,20 +188,27 @@ namespace Coletor.Tests
             List<string> posts = new List<string>();
             Thread thread = new Thread(() =>
             {
-                while (true)
-                    using (TcpClient client = listener.AcceptTcpClient())
-                    {
-                        StreamReader request = new StreamReader(client.GetStream(), Encoding.ASCII);
-                        posts.Add(request.ReadLine());
-                        int length = 0;
-                        for (string header = request.ReadLine(); header != ""; header = request.ReadLine())
-                            if (header.StartsWith("Content-Length:"))
-                                length = int.Parse(header.Substring(15));
-                        request.ReadBlock(new char[length], 0, length);
-                        string answer = posts.Count == 1 ? "ERRO" : "OK";
-                        byte[] response = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n" + answer);
-                        client.GetStream().Write(response, 0, response.Length);
-                    }
+                try
+                {
+                    while (true)
+                        using (TcpClient client = listener.AcceptTcpClient())
+                        {
+                            StreamReader request = new StreamReader(client.GetStream(), Encoding.ASCII);
+                            posts.Add(request.ReadLine());
+                            int length = 0;
+                            for (string header = request.ReadLine(); header != ""; header = request.ReadLine())
+                                if (header.StartsWith("Content-Length:"))
+                                    length = int.Parse(header.Substring(15));
+                            request.ReadBlock(new char[length], 0, length);
+                            string answer = posts.Count == 1 ? "ERRO" : "OK";
+                            byte[] response = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + answer.Length + "\r\nConnection: close\r\n\r\n" + answer);
+                            client.GetStream().Write(response, 0, response.Length);
+                        }
+                }
+                catch (SocketException)
+                {
+                    // listener.Stop() at the end of the test
+                }
             }) { IsBackground = true };
             thread.Start();
             try
