@@ -157,6 +157,7 @@ namespace telrebex.coletor.cehoneywell {
 
 		private string getURL(string ac) {
             string url = urlServer + "/ctrl/cadastros/Volume.aspx?app=1&plogin="+enc(cdUsuario)+"&ac=" + ac;
+            System.Net.HttpWebResponse httpResponse = null;
             try
             {
                 System.Uri uri = new System.Uri(url);
@@ -164,15 +165,17 @@ namespace telrebex.coletor.cehoneywell {
                 httpRequest.Timeout = 60000;
                 httpRequest.KeepAlive = false;
                 httpRequest.Method = "GET";
-                System.Net.HttpWebResponse httpResponse = (System.Net.HttpWebResponse)httpRequest.GetResponse();
+                httpResponse = (System.Net.HttpWebResponse)httpRequest.GetResponse();
                 System.IO.Stream dataResponse = httpResponse.GetResponseStream();
                 System.IO.StreamReader readerResponse = new System.IO.StreamReader(dataResponse);
                 string ustring = readerResponse.ReadToEnd();
 
                 readerResponse.Close();
                 dataResponse.Close();
+                httpResponse.Close();
                 return ustring;
             } catch (Exception e)  {
+				if (httpResponse != null) httpResponse.Close();
 				Vibrate();
 				MessageBox.Show(e.Message);
 				return null;
