@@ -176,6 +176,8 @@ namespace telrebex.coletor.cehoneywell {
                 return ustring;
             } catch (Exception e)  {
 				if (httpResponse != null) httpResponse.Close();
+				System.Net.WebException we = e as System.Net.WebException;
+				if (we != null && we.Response != null) we.Response.Close();
 				Vibrate();
 				MessageBox.Show(e.Message);
 				return null;
