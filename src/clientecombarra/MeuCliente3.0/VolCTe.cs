@@ -158,6 +158,7 @@ namespace telrebex.coletor.cehoneywell {
 		private string getURL(string ac) {
             string url = urlServer + "/ctrl/cadastros/Volume.aspx?app=1&plogin="+enc(cdUsuario)+"&ac=" + ac;
             System.Net.HttpWebResponse httpResponse = null;
+            System.IO.StreamReader readerResponse = null;
             try
             {
                 System.Uri uri = new System.Uri(url);
@@ -167,7 +168,7 @@ namespace telrebex.coletor.cehoneywell {
                 httpRequest.Method = "GET";
                 httpResponse = (System.Net.HttpWebResponse)httpRequest.GetResponse();
                 System.IO.Stream dataResponse = httpResponse.GetResponseStream();
-                System.IO.StreamReader readerResponse = new System.IO.StreamReader(dataResponse);
+                readerResponse = new System.IO.StreamReader(dataResponse);
                 string ustring = readerResponse.ReadToEnd();
 
                 readerResponse.Close();
@@ -175,6 +176,7 @@ namespace telrebex.coletor.cehoneywell {
                 httpResponse.Close();
                 return ustring;
             } catch (Exception e)  {
+				if (readerResponse != null) readerResponse.Close();
 				if (httpResponse != null) httpResponse.Close();
 				System.Net.WebException we = e as System.Net.WebException;
 				if (we != null && we.Response != null) we.Response.Close();
